@@ -89,7 +89,7 @@ namespace CB_FoldedFormSplitter_3._3 {
 			// An empty image list means every page is processed. Crop borders apply only when
 			// Edges is 0, added borders only when Edges is 1, and the other pair is passed as
 			// zero.
-			document = new SplitDocument(document, (m_Settings.ImageSelection == Dialogs.ImageSelectType.All ? "" : m_Settings.ImageList),
+			document = new SplitDocument(document, (m_Settings.ImageSelection == Dialogs.ImageSelection.All ? "" : m_Settings.ImageList),
 			 m_Settings.OfSize, m_Settings.MinimumCm, m_Settings.MaximumCm, m_Settings.OfResolution, m_Settings.Resolution, m_Activated,
 			 (m_Settings.ChangeEdges && m_Settings.Edges == 0 ? m_Settings.CropLeftBorderCm : 0f), (m_Settings.ChangeEdges && m_Settings.Edges == 0 ? m_Settings.CropRightBorderCm : 0f),
 			 (m_Settings.ChangeEdges && m_Settings.Edges == 1 ? m_Settings.AddLeftBorderCm : 0f), (m_Settings.ChangeEdges && m_Settings.Edges == 1 ? m_Settings.AddRightBorderCm : 0f),
@@ -106,7 +106,7 @@ namespace CB_FoldedFormSplitter_3._3 {
 					// The size range is swapped to height by width because it is compared against
 					// the segments produced by splitting, whose orientation differs from the
 					// configured scan.
-					document = new RotatedDocument(document, (m_Settings.ImageSelection == Dialogs.ImageSelectType.All ? "" : m_Settings.ImageList),
+					document = new RotatedDocument(document, (m_Settings.ImageSelection == Dialogs.ImageSelection.All ? "" : m_Settings.ImageList),
 					 m_Settings.OfSize, new SizeF(m_Settings.MinimumCm.Height, m_Settings.MinimumCm.Width), new SizeF(m_Settings.MaximumCm.Height, m_Settings.MaximumCm.Width),
 					 m_Settings.OfResolution, m_Settings.Resolution, Dialogs.ImageProcessing.RotateLeft == m_Settings.ImageProcessing ? RotateFlipType.Rotate270FlipNone : RotateFlipType.Rotate90FlipNone, m_Activated);
 				}
