@@ -148,9 +148,16 @@ namespace FoldedFormSplitter.Tests {
 
 			public string Save(string fileName)
 			{
-				using (var output = File.Create(fileName))
+				File.WriteAllBytes(fileName, Bytes());
+				return fileName;
+			}
+
+			/// <summary>The stream in the layout of that version: 0 and 1 have no overlap, 0 stores bitonal processing as a flag and a number.</summary>
+			public byte[] Bytes(int version = 2)
+			{
+				var output = new MemoryStream();
 				using (var s = new Serializer(output)) {
-					s.Write(2);
+					s.Write(version);
 					s.Write(ImageSelection);
 					s.Write(OfSize);
 					s.Write(ImageList);
@@ -168,19 +175,30 @@ namespace FoldedFormSplitter.Tests {
 					s.Write(AddRightCm);
 					s.Write(Segments);
 					s.Write(Sequence);
-					s.Write(OverlapCm);
+					if (version == 2) {
+						s.Write(OverlapCm);
+					}
 					foreach (var value in Delete) {
 						s.Write(value);
 					}
 					s.Write(BlankLevel);
-					s.Write(ImageProcessing);
+					if (version == 0) {
+						s.Write(true);
+						s.Write(1);
+					} else {
+						s.Write(ImageProcessing);
+					}
 					s.Write(ShowSegments);
 					s.Write(Connector);
-					var folder = new MemoryStream();
-					new BinaryWriter(folder).Write(ExportFolder ?? "");
-					s.WriteConnectorSettings(new Dictionary<Guid, byte[]> { { Connector, folder.ToArray() } });
+					var settings = new Dictionary<Guid, byte[]>();
+					if (ExportFolder != null) {
+						var folder = new MemoryStream();
+						new BinaryWriter(folder).Write(ExportFolder);
+						settings[Connector] = folder.ToArray();
+					}
+					s.WriteConnectorSettings(settings);
 				}
-				return fileName;
+				return output.ToArray();
 			}
 		}
 
@@ -233,6 +251,11 @@ namespace FoldedFormSplitter.Tests {
 		}
 
 		public static Step On<T>(Action<T> act, bool keepOpen = false) where T : Form => new Step { Matches = f => f is T, Act = f => act((T)f), KeepOpen = keepOpen };
+
+		public static Step OnTitled(string title, Action<Form> act) => new Step { Matches = f => f.Text.StartsWith(title), Act = act };
+
+		/// <summary>Clicks the button of the form that is kept in the named field.</summary>
+		public static void Click(Form form, string button) => Field<Button>(form, button).PerformClick();
 
 		/// <summary>Reads the message box's text into messages and clicks its button.</summary>
 		public static Step Answer(List<string> messages, string button = "OK") => new Step {
