@@ -224,12 +224,15 @@ namespace FoldedFormSplitter.Tests {
 				if (!step.KeepOpen) {
 					seen.Add(form);
 				}
-				try {
-					step.Act(form);
-				} catch (Exception ex) {
-					failure = failure ?? ex;
-					form.Close();
-				}
+				// Posted, so that a window the step opens runs its own loop while this timer goes on.
+				form.BeginInvoke((Action)(() => {
+					try {
+						step.Act(form);
+					} catch (Exception ex) {
+						failure = failure ?? ex;
+						form.Close();
+					}
+				}));
 			};
 			timer.Start();
 			try {
