@@ -102,14 +102,12 @@ namespace CB_FoldedFormSplitter_3._3 {
 				break;
 			case Dialogs.ImageProcessing.RotateLeft:
 			case Dialogs.ImageProcessing.RotateRight: // Rotate
-				if (m_Settings.OfSize) {
-					// The size range is swapped to height by width because it is compared against
-					// the segments produced by splitting, whose orientation differs from the
-					// configured scan.
-					document = new RotatedDocument(document, (m_Settings.ImageSelection == Dialogs.ImageSelection.All ? "" : m_Settings.ImageList),
-					 m_Settings.OfSize, new SizeF(m_Settings.MinimumCm.Height, m_Settings.MinimumCm.Width), new SizeF(m_Settings.MaximumCm.Height, m_Settings.MaximumCm.Width),
-					 m_Settings.OfResolution, m_Settings.Resolution, Dialogs.ImageProcessing.RotateLeft == m_Settings.ImageProcessing ? RotateFlipType.Rotate270FlipNone : RotateFlipType.Rotate90FlipNone, m_Activated);
-				}
+				// The size range is swapped to height by width because it is compared against
+				// the segments produced by splitting, whose orientation differs from the
+				// configured scan.
+				document = new RotatedDocument(document, (m_Settings.ImageSelection == Dialogs.ImageSelection.All ? "" : m_Settings.ImageList),
+				 m_Settings.OfSize, new SizeF(m_Settings.MinimumCm.Height, m_Settings.MinimumCm.Width), new SizeF(m_Settings.MaximumCm.Height, m_Settings.MaximumCm.Width),
+				 m_Settings.OfResolution, m_Settings.Resolution, Dialogs.ImageProcessing.RotateLeft == m_Settings.ImageProcessing ? RotateFlipType.Rotate270FlipNone : RotateFlipType.Rotate90FlipNone, m_Activated);
 				break;
 			}
 			// A document whose pages were all dropped as blank is not passed to the sub-connector

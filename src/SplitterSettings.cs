@@ -336,6 +336,7 @@ namespace CB_FoldedFormSplitter_3._3
                 this.Connector = setupDialog.Connector;
                 this.ConnectorSettings = setupDialog.ConnectorSettings;
             }
+            setupDialog.Dispose();
         }
     }
 }

@@ -159,6 +159,13 @@ namespace FoldedFormSplitter.Tests {
 			Assert.Equal(42f, SizeCm(files[0]).Width, 1);
 			Assert.True(Shows(files[0], new Mark(2f, 29.7f - 20f - 3f), 0f)); // Turned left: the top mark now on the left
 			Assert.Equal(File.ReadAllBytes(small), File.ReadAllBytes(files[1]));
+
+			// Without the size range, every segment wider than about 6.5 cm is turned.
+			settings = new Settings { ExportFolder = Path.Combine(folder, "all"), ImageProcessing = 2, OfSize = false };
+			Export(settings.Save(Path.Combine(folder, "all.bin")), batch);
+			files = Exported(Path.Combine(folder, "all"));
+			Assert.Equal(4, files.Length);
+			Assert.All(files, f => Assert.True(SizeCm(f).Width > SizeCm(f).Height));
 		}
 
 		[Fact]
