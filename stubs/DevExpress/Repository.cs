@@ -60,16 +60,8 @@ namespace DevExpress.XtraEditors.Controls {
     public class ComboBoxItemCollection : IEnumerable {
         readonly ComboBox combo;
         internal ComboBoxItemCollection(ComboBox combo) { this.combo = combo; }
-        public int Count => combo.Items.Count;
-        public object this[int index] { get => combo.Items[index]; set => combo.Items[index] = value; }
         public int Add(object item) => combo.Items.Add(item);
         public void AddRange(object[] items) => combo.Items.AddRange(items);
-        public void Insert(int index, object item) => combo.Items.Insert(index, item);
-        public void Remove(object item) => combo.Items.Remove(item);
-        public void RemoveAt(int index) => combo.Items.RemoveAt(index);
-        public void Clear() => combo.Items.Clear();
-        public int IndexOf(object item) => combo.Items.IndexOf(item);
-        public bool Contains(object item) => combo.Items.Contains(item);
         public IEnumerator GetEnumerator() => combo.Items.GetEnumerator();
     }
 }

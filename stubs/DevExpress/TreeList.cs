@@ -12,27 +12,18 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList.Nodes {
     public class TreeListNode {
-        object[] data;
+        readonly object[] data;
         internal readonly ListViewItem Row;
 
-        internal TreeListNode(TreeList owner, int id, object[] data) {
-            TreeList = owner; Id = id; this.data = data;
+        internal TreeListNode(object[] data) {
+            this.data = data;
             Row = new ListViewItem { Tag = this, UseItemStyleForSubItems = false };
         }
 
-        public int Id { get; }
-        public TreeList TreeList { get; }
         public object Tag { get; set; }
 
         // The cell value of the column with that index.
-        public object this[int columnIndex] {
-            get => columnIndex >= 0 && columnIndex < data.Length ? data[columnIndex] : null;
-            set {
-                if (columnIndex >= data.Length) Array.Resize(ref data, columnIndex + 1);
-                data[columnIndex] = value;
-                TreeList.NodeChanged(this);
-            }
-        }
+        public object this[int columnIndex] => columnIndex >= 0 && columnIndex < data.Length ? data[columnIndex] : null;
 
         internal void FillItem(int columns) {
             int n = Math.Max(1, columns);
@@ -126,7 +117,7 @@ namespace DevExpress.XtraTreeList {
 
         // The list is flat: parentNodeId is accepted but every node is a row of its own.
         public TreeListNode AppendNode(object nodeData, int parentNodeId) {
-            var node = new TreeListNode(this, nodes.Count, nodeData as object[] ?? new[] { nodeData });
+            var node = new TreeListNode(nodeData as object[] ?? new[] { nodeData });
             nodes.Add(node);
             node.FillItem(Columns.Count);
             var sort = SortColumn;
@@ -237,12 +228,6 @@ namespace DevExpress.XtraTreeList {
 
         static bool IsNumber(object o) => o is sbyte || o is byte || o is short || o is ushort || o is int || o is uint
             || o is long || o is ulong || o is float || o is double || o is decimal;
-
-        internal void NodeChanged(TreeListNode node) {
-            node.FillItem(Columns.Count);
-            Resort();
-            Restyle(new[] { node });
-        }
 
         internal void Resort() {
             var sort = SortColumn;
