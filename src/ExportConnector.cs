@@ -210,20 +210,17 @@ namespace CB_FoldedFormSplitter_3._3 {
 				return m_SubConnector.StartRelease(exporters, indexFields, releaseData, licenseData);
 			}
 			// Check that at least one segment will be deleted in production mode - to help setting it up first in setup mode
-			var noCheck = false;
+			var anyDeleteIfBlank = false;
 			var delete = m_Settings.Delete;
-			var delMaxWidth = delete.GetUpperBound(0);
-			var delMaxHeight = delete.GetUpperBound(1);
-			for (int delWidth = delete.GetLowerBound(0); delWidth <= delMaxWidth; delWidth++) {
-				for (var delHeight = delete.GetLowerBound(1); delHeight <= delMaxHeight; delHeight++) {
-					var del = delete[delWidth, delHeight];
-					if (2 == del) { // delete on blank
-						noCheck = true;
+			for (var side = delete.GetLowerBound(0); side <= delete.GetUpperBound(0); side++) {
+				for (var segment = delete.GetLowerBound(1); segment <= delete.GetUpperBound(1); segment++) {
+					if (2 == delete[side, segment]) { // delete on blank
+						anyDeleteIfBlank = true;
 						break;
 					}
 				}
 			}
-			if (!noCheck) {
+			if (!anyDeleteIfBlank) {
 				throw new Exception(StringId + " setup dialog: When 'Setup' is enabled, at lease one segment must be deleted 'If blank'.");
 			}
 			return null;

@@ -712,14 +712,11 @@ namespace CB_FoldedFormSplitter_3._3.Dialogs {
                 if (ShowSegments) {
                     int countDelete = 0;
                     int[,] delete = this.Delete;
-                    int maxD1 = delete.GetUpperBound(0);
-                    int maxD2 = delete.GetUpperBound(1);
-                    for (int d1 = delete.GetLowerBound(0); d1 <= maxD1; d1++) {
+                    for (int side = delete.GetLowerBound(0); side <= delete.GetUpperBound(0); side++) {
                         // All ten columns on both sides are scanned. Hidden segments are set to
                         // Always by RefreshSequence, so they never add to the count.
-                        for (int d2 = delete.GetLowerBound(1); d2 <= maxD2; d2++) {
-                            int value = delete[d1, d2];
-                            if (value == 2) countDelete++;
+                        for (int segment = delete.GetLowerBound(1); segment <= delete.GetUpperBound(1); segment++) {
+                            if (delete[side, segment] == 2) countDelete++;
                         }
                     }
                     if (countDelete == 0) {
