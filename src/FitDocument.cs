@@ -58,12 +58,12 @@ namespace CB_FoldedFormSplitter_3._3 {
 						// Rotation happens only for landscape images that overflow the target;
 						// rotating swaps which side is matched against the target width.
 						mustRotate = (tif.SizeCm.Height < tif.SizeCm.Width && (maximumSizeCm.Height < tif.SizeCm.Height || maximumSizeCm.Width < tif.SizeCm.Width));
-						var h = (mustRotate ? tif.SizeCm.Height : tif.SizeCm.Width);
-						var w = (mustRotate ? tif.SizeCm.Width : tif.SizeCm.Height);
+						var widthCm = (mustRotate ? tif.SizeCm.Height : tif.SizeCm.Width);
+						var heightCm = (mustRotate ? tif.SizeCm.Width : tif.SizeCm.Height);
 						// Example: a 42 x 29.7 cm landscape image is rotated, and fitting it to A4
 						// gives min(21/29.7, 29.7/42), about 0.707.
-						var resizeWidth = maximumSizeCm.Width / h;
-						var resizeHeight = maximumSizeCm.Height / w;
+						var resizeWidth = maximumSizeCm.Width / widthCm;
+						var resizeHeight = maximumSizeCm.Height / heightCm;
 						var r = (resizeWidth < resizeHeight) ? resizeWidth : resizeHeight; // Keep image proportions
 						// Scale factors of 0.99 or more are ignored, so images within 1% of the
 						// target are left untouched and are not rewritten.

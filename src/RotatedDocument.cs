@@ -43,8 +43,8 @@ namespace CB_FoldedFormSplitter_3._3 {
 				var tif = new Tiff(page.OutputFileName);
 				var orientationChanged = false;
 				if (pageNumbersToProcess is null || pageNumbersToProcess.Contains(pageNumber)) { // List not specified or page number in list of selected images
-					// Sizing condition: only images wider than about 6.5 cm
-					if (6.502400000000001 < tif.SizeCm.Width) {
+					// Sizing condition: only images wider than two segments of 1.28 in (about 6.5 cm)
+					if (2 * 1.28 * 2.54 < tif.SizeCm.Width) {
 						orientationChanged = true;
 						if (ofSize) { // Size: in given range
 							orientationChanged = minimumCm.Height <= tif.SizeCm.Height && tif.SizeCm.Height <= maximumCm.Height &&
