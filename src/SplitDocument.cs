@@ -107,15 +107,15 @@ namespace CB_FoldedFormSplitter_3._3 {
 						m_SheetNumber = page.SheetNumber;
 						m_CreationDateTime = page.CreationDateTime;
 						m_PageProperties = PageProperties(page); // May be modified according to current sheet side
-						var segmentsByWidth = (newSheet ? 0 : 1); // Row 0 for a new sheet, row 1 for its second side
-						for (var width = 0; width < m_TempFileName[segmentsByWidth].Length; width++) {
-							if (1 != delete[segmentsByWidth, width]) {
-								m_TempFileName[segmentsByWidth][width] = TempDirectory.NewShortFileName(".tif");
+						var side = (newSheet ? 0 : 1); // Row 0 for a new sheet, row 1 for its second side
+						for (var width = 0; width < m_TempFileName[side].Length; width++) {
+							if (1 != delete[side, width]) {
+								m_TempFileName[side][width] = TempDirectory.NewShortFileName(".tif");
 							}
 						}
 						SplitHorizontal(tif, !activated, (newSheet ? cropLeftBorderCm : cropRightBorderCm), (newSheet ? cropRightBorderCm : cropLeftBorderCm),
 							(newSheet ? addLeftBorderCm : addRightBorderCm), (newSheet ? addRightBorderCm : addLeftBorderCm), overlapCm,
-							m_TempFileName[segmentsByWidth], m_SaveDeleteInfo[segmentsByWidth]);
+							m_TempFileName[side], m_SaveDeleteInfo[side]);
 						// A sheet with only a front stays pending until a different sheet, an
 						// unselected page, or the end of the document flushes it.
 						if (!newSheet) { // End of the current sheet appending
@@ -129,7 +129,7 @@ namespace CB_FoldedFormSplitter_3._3 {
 				AppendAnyPendingSplit(); // Last or only sheet
 			}
 			// Skip blank sheet segments
-			var page2 = new List<Page>();
+			var keptPages = new List<Page>();
 			foreach (Page p in m_Page) {
 				var isBlank = false;
 				var txtfn = p.OutputFileName + ".txt";
@@ -142,16 +142,16 @@ namespace CB_FoldedFormSplitter_3._3 {
 						// nearest integer.
 						isBlank = (blankSize >= new FileInfo(p.OutputFileName).Length);
 					} else {
-						using (var txtfnsr = new StreamReader(txtfn)) {
-							isBlank = (blankSize >= (int)((Convert.ToDouble(txtfnsr.ReadLine())) + 0.5));
+						using (var reader = new StreamReader(txtfn)) {
+							isBlank = (blankSize >= (int)((Convert.ToDouble(reader.ReadLine())) + 0.5));
 						}
 					}
 				}
 				if (!isBlank) {
-					page2.Add(p);
+					keptPages.Add(p);
 				}
 			}
-			m_Page = page2;
+			m_Page = keptPages;
 			// Renumber pages
 			for (var pageNumber = 1; pageNumber <= m_Page.Count; pageNumber++) {
 				m_Page[pageNumber - 1].Number = pageNumber;
@@ -168,12 +168,12 @@ namespace CB_FoldedFormSplitter_3._3 {
 					// The source bitmap is reused for every segment, and each intermediate segment
 					// bitmap is disposed when it is replaced; the source itself is disposed once
 					// at the end.
-					tif.SetBitmap(oldBitmap.HorizontalSegment(cropLeftCm, cropRightCm, addLeftCm, addRightCm, maxWidth, width, overlapCm), !(tif.Bitmap == oldBitmap));
+					tif.SetBitmap(oldBitmap.HorizontalSegment(cropLeftCm, cropRightCm, addLeftCm, addRightCm, maxWidth, width, overlapCm), tif.Bitmap != oldBitmap);
 					// The blank level is measured before stamping, so the stamp does not count as
 					// content.
 					if (saveDeleteInfo[width]) {
-						using (var txtfn = File.AppendText(fileName[width] + ".txt")) {
-							txtfn.WriteLine(tif.Bitmap.BlankLevel());
+						using (var writer = File.AppendText(fileName[width] + ".txt")) {
+							writer.WriteLine(tif.Bitmap.BlankLevel());
 						}
 					}
 					if (stamp) {
