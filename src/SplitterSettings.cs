@@ -244,7 +244,7 @@ namespace CB_FoldedFormSplitter_3._3
                 // Serialize always writes the newest layout. If a field is added or moved, raise
                 // this number and add a matching case to the constructor. Keep the older cases so
                 // that saved settings still load.
-                serializer.Write((int)2);   //version
+                serializer.Write(2);   //version
                 serializer.Write((int)this.ImageSelection);
                 serializer.Write(this.OfSize);
                 serializer.Write(this.ImageList);

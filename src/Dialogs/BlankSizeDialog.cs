@@ -70,7 +70,7 @@ namespace CB_FoldedFormSplitter_3._3.Dialogs
         {
 
             // The designed size becomes the minimum, so the window cannot shrink below its layout.
-            this.MinimumSize = new Size(this.Size.Width, this.Size.Height);
+            this.MinimumSize = this.Size;
 
             foreach (string txtFileName in Directory.GetFiles(m_ImageFolder, "*.tif.txt"))
             {
@@ -188,7 +188,7 @@ namespace CB_FoldedFormSplitter_3._3.Dialogs
         private void lstImage_NodeCellStyle(object sender, DevExpress.XtraTreeList.GetCustomNodeCellStyleEventArgs e)
         {
             // Highlighting applies only when entries show content levels, not file sizes.
-            if (false == m_DeleteBySize)
+            if (!m_DeleteBySize)
             {
                 int blankLevel = 0;
                 int imageContent = 0;

@@ -610,14 +610,14 @@ namespace CB_FoldedFormSplitter_3._3.Dialogs {
         }
 
         private void ListSelect(PictureEdit[] picture, ComboBoxEdit[] dropDown, int index) {
-            // sequence is true when the segment is not in the sequence, and delete is true only
-            // for Always (index 1; index 2 % 2 is 0). Work is needed only when these two agree:
+            // missing is true when the segment is not in the sequence, and delete is true only
+            // for Always (index 1; index 2 % 2 is 0). Work is needed only when these two differ:
             // the segment is missing but not Always, so it is appended, or it is present but
             // Always, so it is removed.
-            bool sequence = !m_Sequence.Contains(picture[index]), delete = (dropDown[index].SelectedIndex % 2) == 1;
+            bool missing = !m_Sequence.Contains(picture[index]), delete = (dropDown[index].SelectedIndex % 2) == 1;
             // RefreshSequence sets deleted segments to Always. That fires this handler again, but
             // the states then match, so there is no recursion.
-            if (!(sequence == delete)) ReSequence(picture[index], dropDown[index].SelectedIndex == 1);
+            if (missing != delete) ReSequence(picture[index], dropDown[index].SelectedIndex == 1);
             EnableFileSize();
         }
 
