@@ -14,7 +14,7 @@ using Xunit;
 using static FoldedFormSplitter.Tests.Support;
 
 namespace FoldedFormSplitter.Tests {
-	/// <summary>Jobs 1, 2, 4 and 5 through the windows that the host's setup and export open.</summary>
+	/// <summary>Setup, the sub-connector's setup, Setup mode and activation through the windows that the host's setup and export open.</summary>
 	public class DialogTests {
 		private const string SetupModeMessage = "In the export connector setup, 'Export Mode' is set to 'Setup'.";
 

@@ -7,7 +7,7 @@ using Xunit;
 using static FoldedFormSplitter.Tests.Support;
 
 namespace FoldedFormSplitter.Tests {
-	/// <summary>Job 3: export in Production mode, from the host's calls to the sub-connector's files.</summary>
+	/// <summary>Export in Production mode, from the host's calls to the sub-connector's files.</summary>
 	public class ExportTests {
 		private static List<Point> FrontOnly => new List<Point> { new Point(0, 0), new Point(1, 0) };
 
